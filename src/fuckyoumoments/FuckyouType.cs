@@ -1,0 +1,4 @@
+namespace fuckyoumoments {
+    public enum FuckyouType {
+    }
+}

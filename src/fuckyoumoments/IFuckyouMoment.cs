@@ -1,0 +1,11 @@
+namespace fuckyoumoments {
+    public interface IFuckyouMoment {
+        State State { get; }
+
+        FuckyouType Type { get; }
+
+        void Activate();
+
+        void Stop();
+    }
+}

@@ -1,0 +1,6 @@
+namespace fuckyoumoments {
+    public enum State {
+        Inactive,
+        Active
+    }
+}

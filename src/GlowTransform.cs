@@ -29,13 +29,13 @@ public class GlowTransform : MonoBehaviour
     {
         // Target size is the original times 1 + rand*0.5, so rand 0.1 gives 1.05×. Lerp clamps t,
         // so long frames snap straight to it.
-        transform.localScale = Vector3.Lerp(transform.localScale, new Vector3((originalScale.x + (rand * scaleStrength * (originalScale.x))), (originalScale.y + (rand * scaleStrength * (originalScale.y)))), Time.deltaTime * scaleSpeed);
+        transform.localScale = Vector3.Lerp(transform.localScale, new Vector3(originalScale.x + rand * scaleStrength * originalScale.x, originalScale.y + rand * scaleStrength * originalScale.y), Time.deltaTime * scaleSpeed);
     }
 
     void RandomMovement(float rand)
     {
         // With rand -0.1 and scale 2, the offset target is -0.1 on each axis.
-        transform.localPosition = Vector3.Lerp(transform.localPosition, new Vector3((rand * movementDistance * originalScale.x), (rand * movementDistance * originalScale.y), 0), Time.deltaTime * movementSpeed);
+        transform.localPosition = Vector3.Lerp(transform.localPosition, new Vector3(rand * movementDistance * originalScale.x, rand * movementDistance * originalScale.y, 0), Time.deltaTime * movementSpeed);
     }
 
     void Update()

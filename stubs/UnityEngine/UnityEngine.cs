@@ -89,11 +89,11 @@ namespace UnityEngine {
 
         public static void Frame(float deltaTime) {
             Time.deltaTime = deltaTime;
-            foreach (Component component in unstarted.ToArray()) {
-                unstarted.Remove(component);
+            foreach (Component component in unstarted) {
                 Call(component, "Start");
             }
-            foreach (Component component in components.ToArray()) {
+            unstarted.Clear();
+            foreach (Component component in components) {
                 Call(component, "Update");
             }
         }
